@@ -138,16 +138,19 @@ public class CharacterScript : MonoBehaviour {
     public void KickAttack()
     {
             anim.Play("Kick");
+            currentState = Megatron2AnimationStates.Kick;
     }
 
     public void PunchAttack()
     { 
             anim.Play("Punch");
+            currentState = Megatron2AnimationStates.Punch;
     }
 
     public void Jump()
     { 
             anim.Play("JumpFirstHalf");
+            currentState = Megatron2AnimationStates.Jump;
     }
 
     void move(float h, float v)
