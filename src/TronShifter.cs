@@ -129,7 +129,7 @@ public class TronShifter : MonoBehaviour
     {
         TronBike.SetActive(false);
         TronBikeControls.SetActive(false);
-        Tron1.SetActive(true);
+        TronBike1.SetActive(true);
         Canvs.SetActive(true);
         
     }
