@@ -165,7 +165,7 @@ namespace UnityEngine {
 			Input.keys.Clear ();
 			// Due within this frame, less a float's rounding of the steps.
 			foreach (var timer in timers.Where (t => t.due <= time + 0.0001f).OrderBy (t => t.due).ToList ()) {
-				if (timer.routine != null || timer.rate <= 0)
+				if (timer.rate <= 0)
 					timers.Remove (timer);
 				if (timer.routine != null)
 					Resume (timer.script, timer.routine);
