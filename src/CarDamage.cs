@@ -25,6 +25,7 @@ public class CarDamage : MonoBehaviour {
 	public EnemyAnimationScript enem;
 	private Animator roboAnim;
 	private bool damaged;
+	private bool isDead;
 	private ParticleSystem par;
 	public GameObject particle;
 	
@@ -85,8 +86,9 @@ public class CarDamage : MonoBehaviour {
 		// The bar's fill drops by the same amount as health, which keeps them in step as long as
 		// the bar starts full.
 		HealthBar.fillAmount -= amount;
-        if (currentHealth <= 0)
+        if (currentHealth <= 0 && !isDead)
         {
+            isDead = true;
             audi.Play();
             par.Play( );           
 			Controls.SetActive (false);

@@ -11,6 +11,7 @@ public class CarScript : MonoBehaviour {
 	private float health = 100f;
 	private float cur_health;
 	private float passingHealth;
+	private bool isDead;
 
 	// VARIABLE ENDS
 
@@ -40,8 +41,9 @@ public class CarScript : MonoBehaviour {
 		 
 		// Checks the ratio rather than raw health, so any value at or below zero counts as death.
 		// The bar is still updated afterwards.
-		if(passingHealth <= 0f)		//Death if passingHealth reaches 0
+		if(passingHealth <= 0f && !isDead)		//Death if passingHealth reaches 0
 		{
+			isDead = true;
 			Chartboost.showInterstitial (CBLocation.Default);
 			par.Play();
 			youLose.SetActive(true);

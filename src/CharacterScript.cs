@@ -157,7 +157,7 @@ public class CharacterScript : MonoBehaviour {
     {      
 		Movement.Set (h,0, v);		
 		Movement = Movement * Time.deltaTime * speed ;
-		rigi.AddForce(transform.position + Movement);
+		rigi.AddForce(Movement);
 	}
 	
 	void Animating(float h, float v)
@@ -169,9 +169,10 @@ public class CharacterScript : MonoBehaviour {
     {
         damaged = true;
             currentHealth -= amount;          
-		HealthBar.fillAmount -= amount;
-        if (currentHealth <= 0)
+		HealthBar.fillAmount -= amount / startingHealth;
+        if (currentHealth <= 0 && !isDead)
         {
+            isDead = true;
             anim.Play("Death");           
 			Controls.SetActive (false);
             // The delay runs on scaled time, which lets the Death animation play before Wait
@@ -192,7 +193,7 @@ public class CharacterScript : MonoBehaviour {
 	{
         // Enemy punches use trigger colliders. Bullets are handled in OnCollisionEnter, so they
         // need solid colliders.
-        if (col.gameObject.tag == "EPunch")		 
+        if (col.gameObject.tag == "EPunch" && !isDead)		 
 		{
 			anim.Play ("HitReaction");
 			audi.Play();

@@ -80,6 +80,7 @@ public class Shooting : MonoBehaviour {
 		if (Physics.Raycast(shootRay,out shootHit,range,shootableMask))
 			
 		{
+			gunLine.SetPosition(1, shootHit.point);
 			EnemyScript enemyScript = shootHit.collider.GetComponent <EnemyScript>();
 			
 			

@@ -42,8 +42,8 @@ public class TankShoot : MonoBehaviour
 
          
 
-       // Re-enabled every call, so the agent stays stopped only within this method.
-       nav.enabled = true;
+       // Re-enabled once the robot is 70 or more away, so the agent stays stopped while in range.
+       if (distance >= 70) nav.enabled = true;
     }
 
     void tankshooot()

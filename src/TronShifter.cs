@@ -64,6 +64,7 @@ public class TronShifter : MonoBehaviour
             Tron.SetActive(true);
             TronControls.SetActive(true);
             TronMissile.SetActive(true);
+            TronCamera.SetActive(true);
 
             // The robot takes over the vehicle's last position.
             Tron.transform.position = TronBikePosition;
@@ -109,6 +110,7 @@ public class TronShifter : MonoBehaviour
             Tron.SetActive(true);
             TronControls.SetActive(true);
             TronMissile.SetActive(true);
+            TronCamera.SetActive(true);
 
             Tron.transform.position = TronBikePosition;
              Canvs.SetActive(false);
