@@ -20,7 +20,7 @@ public class TankShoot : MonoBehaviour
         timer += Time.deltaTime;
         // A "ShootPoint"-tagged object must exist, or the distance line fails.
         Megatron = GameObject.FindGameObjectWithTag("ShootPoint");
-        distance = UnityEngine.Vector3.Distance(transform.position, Megatron.transform.position);
+        distance = Vector3.Distance(transform.position, Megatron.transform.position);
         Shoot();
     }
     void Shoot()
@@ -37,7 +37,7 @@ public class TankShoot : MonoBehaviour
            
             
             transform.LookAt(Megatron.transform);
-            tankshooot();
+            tankShoot();
         }
 
          
@@ -46,7 +46,7 @@ public class TankShoot : MonoBehaviour
        if (distance >= 70) nav.enabled = true;
     }
 
-    void tankshooot()
+    void tankShoot()
     {
         
             timer = 0f;
