@@ -42,7 +42,7 @@ public class Shoot2 : MonoBehaviour {
 	public void ShootSettings() {
 		
 		Shoot ();
-		Invoke ("DisableEffects", 0.2f);
+		Invoke ("DisableEffects", effectsDisplayTime);
 	}
 	
 	

@@ -38,7 +38,7 @@ public class Shooting : MonoBehaviour {
 	public void ShootSettings() {
 		Shoot ();
 		// Each call schedules its own turn-off, 0.2 s after that shot.
-		Invoke ("DisableEffects", 0.2f);
+		Invoke ("DisableEffects", effectsDisplayTime);
 	}
 
 
