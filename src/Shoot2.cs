@@ -72,7 +72,7 @@ public class Shoot2 : MonoBehaviour {
 			EnemyScript enemyScript = shootHit.collider.GetComponent <EnemyScript>();
 			
 			
-			EnemyDamageEffect enemy1 = shootHit.collider.GetComponent<EnemyDamageEffect> ();
+			EnemyDamageEffect enemy = shootHit.collider.GetComponent<EnemyDamageEffect> ();
 			TankDamageEffect tank = shootHit.collider.GetComponent <TankDamageEffect>();
 			
 			// One collider may carry several of these, and each one present takes the damage.
@@ -81,10 +81,10 @@ public class Shoot2 : MonoBehaviour {
 				
 				enemyScript.DieEnemy (damagePerShot,shootHit.point);
 			}
-			if(enemy1 != null)
+			if(enemy != null)
 			{
 				
-				enemy1.Burn (damagePerShot,shootHit.point);
+				enemy.Burn (damagePerShot,shootHit.point);
 			}
 			if(tank != null)
 			{

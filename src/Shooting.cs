@@ -12,7 +12,7 @@ public class Shooting : MonoBehaviour {
 	Ray shootRay;
 	RaycastHit shootHit;
 	int shootableMask ;
-	int shootableMask1 ;
+	int heliShootableMask ;
 	public LineRenderer gunLine ;
 	Light gunLight;
 	ParticleSystem gunParticles;
@@ -22,7 +22,7 @@ public class Shooting : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
 		shootableMask = LayerMask.GetMask ("Testing");
-		shootableMask1 = LayerMask.GetMask ("HeliZone");
+		heliShootableMask = LayerMask.GetMask ("HeliZone");
 		gunLine = GetComponent <LineRenderer> ();
 		gunLight = GetComponent<Light> ();
 		gunParticles=GetComponent<ParticleSystem> ();
@@ -61,7 +61,7 @@ public class Shooting : MonoBehaviour {
 		shootRay.direction = transform.forward;
 		// Helicopters are only on HeliZone, and the Testing cast below still runs, so one shot can
 		// hit both.
-		if (Physics.Raycast(shootRay,out shootHit,range,shootableMask1))
+		if (Physics.Raycast(shootRay,out shootHit,range,heliShootableMask))
 		
 		{
 			HeliScript heliScript = shootHit.collider.GetComponent <HeliScript>();
