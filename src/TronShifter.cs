@@ -22,7 +22,7 @@ public class TronShifter : MonoBehaviour
     public GameObject TronMissile;
     Vector3 ypos;
     public GameObject Canvs;
-    Vector3 scele;
+    Vector3 TronScale;
     bool scale = false;
     int count;
 
@@ -31,8 +31,8 @@ public class TronShifter : MonoBehaviour
     {
 
         ypos = new Vector3(0f, 15f, 0f);
-        scele=Tron.transform.localScale;
-        Debug.Log(scele);
+        TronScale=Tron.transform.localScale;
+        Debug.Log(TronScale);
     }
 
     // Update is called once per frame
