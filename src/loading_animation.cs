@@ -18,7 +18,7 @@ public class loading_animation : MonoBehaviour {
 	void Update () {
 		// Grows 0.2 per frame, not per second. From 0 it needs about 495 frames to reach 99, so
 		// the slider's max must be at least 99.
-		LoadingSlider.value += Time.timeScale*1f*0.2f;     
+		LoadingSlider.value += Time.timeScale*0.2f;     
 		if (LoadingSlider.value >= 99.0f) 
 		{
 			SceneManager.LoadScene(level);
